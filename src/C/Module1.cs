@@ -1,0 +1,1100 @@
+using System;
+using Diagnostic;
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using CppLoggingInterface;
+using System.Threading;
+using System.Runtime.ConstrainedExecution;
+using System.Security;
+using msclr.interop;
+using System.Diagnostics;
+
+internal partial class Module1 {
+    [FixedAddressValueType]
+    internal static int uninitializeStarted;
+    [FixedAddressValueType]
+    internal static b.Progress processProgress;
+    [FixedAddressValueType]
+    internal static b.Progress appDomainProgress;
+    [FixedAddressValueType]
+    internal static int moduleInitialized;
+    [FixedAddressValueType]
+    internal static bool processInitialized;
+    [FixedAddressValueType]
+    internal static b.Progress nativeProgress;
+    [FixedAddressValueType]
+    internal static b.Progress vtableProgress;
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    [FixedAddressValueType]
+    internal static unsafe void* lockHandle;
+    [FixedAddressValueType]
+    internal static int lockRefCount;
+    [FixedAddressValueType]
+    internal static ulong __exit_list_size_app_domain;
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    [DllImport("KERNEL32.dll", SetLastError=false)]
+    [SuppressUnmanagedCodeSecurity]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [SecurityCritical]
+    public static extern unsafe void* DecodePointer(void* _Ptr);
+    [DllImport("KERNEL32.dll", SetLastError=false)]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [SecurityCritical]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* EncodePointer(void* _Ptr);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void _invalid_parameter_noinfo_noreturn();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void delete(void* p0, ulong p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void zp(sbyte* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* @new(ulong p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void zq(void* p0, ulong p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int _vsnwprintf(char* p0, ulong p1, char* p2, sbyte* p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int wcsncpy_s(char* p0, ulong p1, char* p2, ulong p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GetMessageW(tagMSG* p0, HWND__* p1, uint p2, uint p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFEnumDeviceSources(IMFAttributes* p0, IMFActivate*** p1, uint* p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long DefWindowProcW(HWND__* p0, uint p1, ulong p2, long p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int DestroyWindow(HWND__* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MessageBoxW(HWND__* p0, char* p1, char* p2, uint p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int CoInitializeEx(void* p0, uint p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HINSTANCE__* GetModuleHandleW(char* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int FillRect(HDC__* p0, tagRECT* p1, HBRUSH__* p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HWND__* CreateWindowExW(uint p0, char* p1, char* p2, uint p3, int p4, int p5, int p6, int p7, HWND__* p8, HMENU__* p9, HINSTANCE__* p10, void* p11);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int HeapSetInformation(void* p0, _HEAP_INFORMATION_CLASS p1, void* p2, ulong p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* RegisterDeviceNotificationW(void* p0, void* p1, uint p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long DispatchMessageW(tagMSG* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ushort RegisterClassW(tagWNDCLASSW* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern uint GetLastError();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFCreateAttributes(IMFAttributes** p0, uint p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int TranslateMessage(tagMSG* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HICON__* LoadCursorW(HINSTANCE__* p0, char* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void CoTaskMemFree(void* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void CoUninitialize();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void PostQuitMessage(int p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* memmove(void* p0, void* p1, ulong p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int UnregisterDeviceNotification(void* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HDC__* BeginPaint(HWND__* p0, tagPAINTSTRUCT* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int EndPaint(HWND__* p0, tagPAINTSTRUCT* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ulong zr(std.locale.id* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void zs(std.locale._Locimp* p0, std.locale.facet* p1, ulong p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int zt(std.aj* p0, _Mbstatet* p1, char* p2, char* p3, char** p4, sbyte* p5, sbyte* p6, sbyte** p7);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.aj* zu(std.aj* p0, ulong p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void zv(std.aj* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static extern unsafe bool zw(std.ios_base* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int zx(std.ios_base* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long zy(std.ios_base* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long zy(std.ios_base* p0, long p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ap* aaa(std.ap* p0, sbyte* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte aab(std.an* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ao* aac(std.an* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aad(std.an* p0, int p1, [MarshalAs(UnmanagedType.I1)] bool p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.am* aae(std.am* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aaf(std.am* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.am* aag(std.an* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int aah(std.ao* p0, sbyte p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long aai(std.ao* p0, sbyte* p1, long p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aaj(cv._InputArray* p0, cv._OutputArray* p1, cv._OutputArray* p2, int p3, int p4, cv.di p5);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aak(cv._InputArray* p0, double* p1, double* p2, cv.di* p3, cv.di* p4, cv._InputArray* p5);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe cv.Mat* aal(cv.Mat* p0, std.ai* p1, int p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aam(cv._InputArray* p0, cv._OutputArray* p1, double p2, double p3, int p4, [MarshalAs(UnmanagedType.I1)] bool p5);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe cv.VideoWriter* aan(cv.VideoWriter* p0, std.ai* p1, int p2, double p3, cv.de p4, [MarshalAs(UnmanagedType.I1)] bool p5);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aao(cv.VideoWriter* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aap(cv.VideoWriter* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aaq(cv.VideoWriter* p0, cv._InputArray* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int aar(sbyte p0, sbyte p1, sbyte p2, sbyte p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aas(cv._InputArray* p0, cv._OutputArray* p1, cv._InputArray* p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe cv._InputOutputArray* aat();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aau(cv._InputArray* p0, cv._OutputArray* p1, int p2, int p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe cv.Mat* aav(cv.Mat* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aaw(cv.Mat* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aax(cv.Mat* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static extern unsafe bool aay(cv.Mat* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe cv.VideoCapture* aaz(cv.VideoCapture* p0, int p1, int p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void aba(cv.VideoCapture* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static extern unsafe bool abb(cv.VideoCapture* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void abc(cv.VideoCapture* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static extern unsafe bool abd(cv.VideoCapture* p0, cv._OutputArray* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe double abe(cv.VideoCapture* p0, int p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static extern unsafe bool abf(std.ai* p0, cv._InputArray* p1, std.dz* p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int __CxxQueryExceptionSize();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe long _time64(long* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* abg(ulong p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxDetectRethrow(void* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int PathAppendW(char* p0, char* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void Sleep(uint p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void abh(std.al* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Log.LogTracer* abi(Log.LogTracer* p0, std.ai* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.al* abj(std.al* p0, std.al* p1, std.al* p2, uint p3, std.al* p4);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ai* abj(std.ai* p0, std.ai* p1, std.ai* p2, uint p3, std.ai* p4);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void abk(std.ai* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void abl(Log.LogTracer* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint GetTempPathW(uint p0, char* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static extern bool abm();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.locale._Locimp* abn([MarshalAs(UnmanagedType.I1)] bool p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.locale._Locimp* abo(std.locale._Locimp* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void zq(void* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ai* abp(std.ai* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std.ai* abq(std.ai* p0);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void abr(std.ai* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void abs(sbyte* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GetWindowLongW(HWND__* p0, int p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int PostMessageW(HWND__* p0, uint p1, ulong p2, long p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int GetWindowRect(HWND__* p0, tagRECT* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int SetWindowPos(HWND__* p0, HWND__* p1, int p2, int p3, int p4, int p5, uint p6);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFCreateTopologyNode(MF_TOPOLOGY_TYPE p0, IMFTopologyNode** p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFCreateMediaSession(IMFAttributes* p0, IMFMediaSession** p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int ShowWindow(HWND__* p0, int p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int MFStartup(uint p0, uint p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int OffsetRect(tagRECT* p0, int p1, int p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int CloseHandle(void* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int CopyRect(tagRECT* p0, tagRECT* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int SetEvent(void* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int QISearch(void* p0, QITAB* p1, _GUID* p2, void** p3);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void delete(void* p0, std.nothrow_t* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* CreateEventW(_SECURITY_ATTRIBUTES* p0, int p1, int p2, char* p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFGetService(IUnknown* p0, _GUID* p1, _GUID* p2, void** p3);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int AdjustWindowRect(tagRECT* p0, uint p1, int p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe uint WaitForSingleObject(void* p0, uint p1);
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* @new(ulong p0, std.nothrow_t* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int _wcsicmp(char* p0, char* p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int SetRect(tagRECT* p0, int p1, int p2, int p3, int p4);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HWND__* GetDesktopWindow();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFCreateTopology(IMFTopology** p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int PropVariantClear(tagPROPVARIANT* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFCreateVideoRendererActivate(HWND__* p0, IMFActivate** p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int UpdateWindow(HWND__* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int MFCreateAudioRendererActivate(IMFActivate** p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int MFShutdown();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int EnableWindow(HWND__* p0, int p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int WinBioEnumBiometricUnits(uint p0, _WINBIO_UNIT_SCHEMA** p1, ulong* p2);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int WinBioMonitorPresence(uint p0, uint p1);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int WinBioCloseSession(uint p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern long _Query_perf_counter();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int WinBioCancel(uint p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern long _Query_perf_frequency();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int WinBioFree(void* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void** __current_exception_context();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void terminate();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void** __current_exception();
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* _getFiberPtrId();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void _cexit();
+    [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void abort();
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void __security_init_cookie();
+    internal static unsafe void DestroyAllocator(std.aq* m) {
+    }
+    internal static unsafe void DestroyWideAllocator(std.ar* m) {
+    }
+    internal static unsafe void DestroyBuffer(std.at._Bxty* m) {
+    }
+    internal static unsafe void DestroyWideBuffer(std.au._Bxty* m) {
+    }
+    internal static unsafe ulong WideStringMaxSize(std.al* m) {
+        return 9223372036854775806UL;
+    }
+    internal static unsafe ulong StringMaxSize(std.ai* m) {
+        return 9223372036854775807UL;
+    }
+    internal static unsafe sbyte* AllocateForCapacity(std.aw* _Al, ulong* _Capacity) {
+        *(long*)_Capacity = *(long*)_Capacity + 1L;
+        ulong size = (ulong)(*(long*)_Capacity);
+        void* buffer;
+        if (size >= 4096L)
+        {
+            buffer = st(size);
+        }
+        else if (size != 0L)
+        {
+            buffer = @new(size);
+        }
+        else
+        {
+            buffer = (void*)0L;
+        }
+        *(long*)_Capacity = *(long*)_Capacity + -1L;
+        return (sbyte*)buffer;
+    }
+    internal static unsafe char* AllocateChars(std.av* m, ulong _Count) {
+        if (_Count > 9223372036854775807UL)
+        {
+            rp();
+        }
+        ulong bytes = _Count * 2L;
+        void* buffer;
+        if (bytes >= 4096L)
+        {
+            buffer = st(bytes);
+        }
+        else if (bytes != 0L)
+        {
+            buffer = @new(bytes);
+        }
+        else
+        {
+            buffer = (void*)0L;
+        }
+        return (char*)buffer;
+    }
+    internal static unsafe int ValidateDestination(char* pszDest, ulong cchDest, ulong cchMax) {
+        int hr = 0;
+        if ((cchDest == 0L) || (cchDest > cchMax))
+        {
+            hr = -2147024809;
+        }
+        return hr;
+    }
+    internal static unsafe void TidyContainer(std.co* m) {
+        tg((std.cp*)m, (std.cq*)m);
+    }
+    internal static unsafe std.ct* AllocateNodes(std.cq* m, ulong _Count) {
+        if (_Count > 256204778801521550L)
+        {
+            rp();
+        }
+        ulong bytes = _Count * 0x48L;
+        void* buffer;
+        if (bytes >= 4096L)
+        {
+            buffer = st(bytes);
+        }
+        else if (bytes != 0L)
+        {
+            buffer = @new(bytes);
+        }
+        else
+        {
+            buffer = (void*)0L;
+        }
+        return (std.ct*)buffer;
+    }
+    internal static unsafe void ReleaseContainer(std.cx* m) {
+        tn((std.cw*)m);
+    }
+    internal static unsafe void DestroyInputArray(cv._InputArray* m) {
+    }
+    internal static unsafe void DestroyOutputArray(cv._OutputArray* m) {
+    }
+    internal static unsafe CameraTestEvent* AssignCameraTestEvent(CameraTestEvent* m, CameraTestEvent* A_0) {
+        return m;
+    }
+    internal static unsafe CameraTestEvent* CopyCameraTestEvent(CameraTestEvent* m, CameraTestEvent* A_0) {
+        return m;
+    }
+    internal static unsafe void DestroyFacet(std.ec* m) {
+        vc(m);
+    }
+    internal static unsafe int CodecvtEncoding(std.ed* m) {
+        return 0;
+    }
+    internal static unsafe int CodecvtMaxLength(std.ed* m) {
+        return 6;
+    }
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static unsafe bool CodecvtAlwaysNoconv(std.ed* m) {
+        return false;
+    }
+    internal static unsafe int CodecvtLength(std.ed* m, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count) {
+        return vl(m, _State, _First1, _Last1, _Count);
+    }
+    internal static unsafe int CodecvtUnshift(std.ed* m, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2) {
+        *(long*)_Mid2 = (long)_First2;
+        return 3;
+    }
+    internal static unsafe void DestroyBufferObject(std.eb* m) {
+        ve(m);
+    }
+    internal static unsafe void DestroyIntVector(std.dz* m) {
+        vf(m);
+    }
+    internal static unsafe void DeleteContextNode(msclr.interop.details.er* m) {
+        zq((void*)*(long*)m);
+    }
+    internal static unsafe int GetParameters(CPlayer* m, uint* A_0, uint* A_1) {
+        return -2147467263;
+    }
+    internal static unsafe CameraTestEvent* CameraTestEventConstruct(CameraTestEvent* m) {
+        return m;
+    }
+    internal static unsafe int RunTest(CameraTestEvent* m, int testId, char* testData) {
+        return (int)RunFunctionalTest(testId, testData);
+    }
+    internal static unsafe void SetCancel(CameraTestEvent* m, [MarshalAs(UnmanagedType.I1)] bool cancel) {
+        _cancel = cancel;
+    }
+    internal static unsafe void StopIRTest(CameraTestEvent* m) {
+        g_bStopIRTest = true;
+    }
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException) {
+        b.ModuleLoadExceptionHandlerException ex = new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw ex;
+    }
+    internal static void ThrowModuleLoadException(string errorMessage) {
+        b.ModuleLoadException ex = new b.ModuleLoadException(errorMessage);
+        throw ex;
+    }
+    internal static void ThrowModuleLoadException(string errorMessage, Exception innerException) {
+        b.ModuleLoadException ex = new b.ModuleLoadException(errorMessage, innerException);
+        throw ex;
+    }
+    internal static void RegisterModuleUninitializer(EventHandler handler) {
+        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    }
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool __scrt_is_safe_for_managed_code() {
+        uint reason = __scrt_native_dllmain_reason;
+        bool result;
+        if ((reason == 0) || (reason == 1))
+        {
+            result = false;
+            return result;
+        }
+        result = true;
+        return result;
+    }
+    [SecuritySafeCritical]
+    internal static unsafe int NoOpCallback(void* cookie) {
+        GC.KeepAlive(2147483647);
+        return 0;
+    }
+    [SecuritySafeCritical]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool NeedsInitialization()
+    {
+        if ((xu() && !qg) || (xv() && !qm && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
+        {
+            return true;
+        }
+        else
+        {
+            return false;
+        }
+    }
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool IsInitialized() {
+        return qe;
+    }
+    internal static void ResetModuleInitialized() {
+        moduleInitialized = 0;
+    }
+    internal static void ResetUninitializeStarted() {
+        uninitializeStarted = 0;
+    }
+    internal static void ResetProcessInitialized() {
+        processInitialized = false;
+    }
+    internal static void ResetNativeProgress() {
+        nativeProgress = b.Progress.NotStarted;
+    }
+    internal static void ResetProcessProgress() {
+        processProgress = b.Progress.NotStarted;
+    }
+    internal static void ResetVtableProgress() {
+        vtableProgress = b.Progress.NotStarted;
+    }
+    internal static void ResetAppDomainProgress() {
+        appDomainProgress = b.Progress.NotStarted;
+    }
+    [SecuritySafeCritical]
+    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* m) {
+        SetModuleInfoState((ff*)m, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        xy();
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void InitializeUninitializer(b.LanguageSupport* m) {
+        SetModuleInfoState((ff*)m, "The C++ module failed to load during registration for the unload events.\n");
+        RegisterModuleUninitializer(new EventHandler(DomainUnload));
+    }
+    [SecurityCritical]
+    internal static void RunAppExitCallbacks() {
+        _app_exit_callback();
+    }
+    [SecurityCritical]
+    internal static unsafe int DomainUnloadCleanup(void* cookie) {
+        _exit_callback();
+        qg = false;
+        if (qj)
+        {
+            _cexit();
+            __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
+            qj = false;
+        }
+        qm = false;
+        return 0;
+    }
+    [SecurityCritical]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [PrePrepareMethod]
+    internal static void DomainUnload(object sender, EventArgs e) {
+        if ((moduleInitialized != 0) && (Interlocked.Exchange(ref uninitializeStarted, 1) == 0))
+        {
+            bool isLastReference;
+            if (Interlocked.Decrement(ref qh) != 0)
+            {
+                isLastReference = false;
+            }
+            else
+            {
+                isLastReference = true;
+            }
+            RunAppExitCallbacks();
+            if (isLastReference)
+            {
+                yp();
+            }
+        }
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    internal static unsafe void Cleanup(b.LanguageSupport* m, Exception innerException) {
+        try
+        {   
+            bool flag;
+            if (Interlocked.Decrement(ref qh) != 0)
+            {
+                flag = false;
+            }
+            else
+            {
+                flag = true;
+            }
+            RunAppExitCallbacks();
+            if (flag)
+            {
+                yp();
+            }
+        }
+        catch (Exception e)
+        {
+            ThrowNestedModuleLoadException(innerException, e);
+        }
+    }
+    [SecurityCritical]
+    internal static unsafe b.LanguageSupport* LanguageSupportConstruct(b.LanguageSupport* m) {
+        AllocateModuleInfo((ff*)m);
+        return m;
+    }
+    [SecurityCritical]
+    internal static unsafe void LanguageSupportDestruct(b.LanguageSupport* m) {
+        FreeModuleInfo((ff*)m);
+    }
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void Initialize(b.LanguageSupport* m) {
+        bool flag = false;
+        RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            SetModuleInfoState((ff*)m, "The C++ module failed to load.\n");
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                Interlocked.Increment(ref qh);
+                flag = true;
+            }
+            ym(m);
+        }
+        catch (Exception e)
+        {
+            if (flag)
+            {
+                Cleanup(m, e);
+            }
+            ThrowModuleLoadException(GetModuleInfoState((ff*)m), e);
+        }
+    }
+    [SecuritySafeCritical]
+    internal static unsafe string GetModuleInfoState(ff* m) {
+        IntPtr value = new IntPtr(*(long*)m);
+        GCHandle gCHandle = (GCHandle)value;
+        return (string)gCHandle.Target;
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe ff* SetModuleInfoState(ff* m, string t) {
+        IntPtr value = new IntPtr(*(long*)m);
+        GCHandle gCHandle = (GCHandle)value;
+        gCHandle.Target = t;
+        return m;
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreeModuleInfo(ff* m) {
+        IntPtr value = new IntPtr(*(long*)m);
+        GCHandle gCHandle = (GCHandle)value;
+        gCHandle.Free();
+        *(long*)m = 0L;
+    }
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe ff* AllocateModuleInfo(ff* m) {
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(long*)m = (long)intPtr;
+        return m;
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe ValueType GetLockHandle() {
+        IntPtr value;
+        if (lockHandle != null)
+        {
+            value = new IntPtr(lockHandle);
+            return (ValueType)GCHandle.FromIntPtr(value);
+        }
+        return null;
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void SetLockObject(object value) {
+        lockHandle = null;
+        zb(value);
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool IsLockCreated() {
+        return zc() != null;
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static void AddLockRef() {
+        if (!IsLockCreated())
+        {
+            SetLockObject(new object());
+            lockRefCount = 0;
+        }
+        lockRefCount++;
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static void ReleaseLockRef() {
+        lockRefCount--;
+        if (lockRefCount == 0)
+        {
+            zd();
+        }
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static void EnterLock() {
+        Monitor.Enter(zc());
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static void ExitLock() {
+        Monitor.Exit(zc());
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool TryEnterLock() {
+        bool result = false;
+        if (IsLockCreated())
+        {
+            EnterLock();
+            result = true;
+        }
+        return result;
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool TryExitLock() {
+        bool result = false;
+        if (IsLockCreated())
+        {
+            ExitLock();
+            result = true;
+        }
+        return result;
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool InitializeLock() {
+        AddLockRef();
+        return IsLockCreated();
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static void TerminateLock() {
+        ReleaseLockRef();
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe int _initatexit_m() {
+        bool expected = true;
+        int result;
+        if (InitializeLock() == expected)
+        {
+            IntPtr intPtr = Marshal.AllocHGlobal(256);
+            qy = (delegate*<void>*)EncodePointer((void*)intPtr);
+            rc = qy;
+            qz = 32uL;
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return result;
+    }
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe int _initatexit_app_domain() {
+        bool expected = true;
+        if (InitializeLock() == expected)
+        {
+            IntPtr intPtr = Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer((void*)intPtr);
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32uL;
+        }
+        return 1;
+    }
+    [DebuggerStepThrough]
+    internal static ModuleHandle GetModuleHandle() {
+        return typeof(b.ThisModule).Module.ModuleHandle;
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken) {
+        ModuleHandle moduleHandle = Module1.GetModuleHandle();
+        RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
+        IntPtr functionPointer = methodHandle.GetFunctionPointer();
+        return (delegate*<void*>)((void*)functionPointer);
+    }
+
+
+}
