@@ -25,7 +25,7 @@ internal partial class Module1 {
     [FixedAddressValueType]
     internal static b.Progress vtableProgress;
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void* __onexitend_app_domain;
     [FixedAddressValueType]
     internal static unsafe void* lockHandle;
     [FixedAddressValueType]
@@ -33,13 +33,37 @@ internal partial class Module1 {
     [FixedAddressValueType]
     internal static ulong __exit_list_size_app_domain;
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
-    [DllImport("KERNEL32.dll", SetLastError=false)]
+    internal static unsafe void* __onexitbegin_app_domain;
+    [FixedAddressValueType]
+    internal static bool qe;
+    [FixedAddressValueType]
+    internal static bool qg;
+    [FixedAddressValueType]
+    internal static bool qm;
+    [FixedAddressValueType]
+    internal static bool qj;
+    [FixedAddressValueType]
+    internal static int qh;
+    [FixedAddressValueType]
+    internal static unsafe void* qy;
+    [FixedAddressValueType]
+    internal static unsafe void* rc;
+    [FixedAddressValueType]
+    internal static ulong qz;
+    [FixedAddressValueType]
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+    [FixedAddressValueType]
+    internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+    [FixedAddressValueType]
+    internal static bool _cancel;
+    [FixedAddressValueType]
+    internal static bool g_bStopIRTest;
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError=false)]
     [SuppressUnmanagedCodeSecurity]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     public static extern unsafe void* DecodePointer(void* _Ptr);
-    [DllImport("KERNEL32.dll", SetLastError=false)]
+    [System.Runtime.InteropServices.DllImport("KERNEL32.dll", SetLastError=false)]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [SuppressUnmanagedCodeSecurity]
@@ -63,6 +87,7 @@ internal partial class Module1 {
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void zp(sbyte* p0);
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "malloc")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void* @new(ulong p0);
@@ -415,6 +440,7 @@ internal partial class Module1 {
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "free")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern unsafe void zq(void* p0);
@@ -1094,6 +1120,224 @@ internal partial class Module1 {
         RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
         IntPtr functionPointer = methodHandle.GetFunctionPointer();
         return (delegate*<void*>)((void*)functionPointer);
+    }
+
+    [SecuritySafeCritical]
+    static unsafe Module1() {
+        b.LanguageSupport languageSupport;
+        LanguageSupportConstruct(&languageSupport);
+        try
+        {
+            Initialize(&languageSupport);
+        }
+        finally
+        {
+            LanguageSupportDestruct(&languageSupport);
+        }
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void ym(b.LanguageSupport* m) {
+        if (NeedsInitialization())
+        {
+            InitializeDefaultAppDomain(m);
+        }
+        SetModuleInfoState((ff*)m, "The C++ module failed to load during appdomain initialization.\n");
+        appDomainProgress = b.Progress.Started;
+        _initatexit_app_domain();
+        appDomainProgress = b.Progress.Finished;
+        qe = true;
+        moduleInitialized = 1;
+        InitializeUninitializer(m);
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static void xy() {
+        processProgress = b.Progress.Started;
+        _initatexit_m();
+        processProgress = b.Progress.Finished;
+        qg = true;
+    }
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool xu() {
+        return true;
+    }
+    [return: MarshalAs(UnmanagedType.I1)]
+    internal static bool xv() {
+        return false;
+    }
+    [SecurityCritical]
+    internal static unsafe void yp() {
+        DomainUnloadCleanup(null);
+    }
+    [SecurityCritical]
+    internal static unsafe void _app_exit_callback() {
+        RunExitTable(ref __onexitbegin_app_domain, ref __onexitend_app_domain);
+    }
+    [SecurityCritical]
+    internal static unsafe void _exit_callback() {
+        RunExitTable(ref qy, ref rc);
+    }
+    [SecurityCritical]
+    internal static unsafe void RunExitTable(ref void* begin, ref void* end) {
+        void** first = (void**)DecodePointer(begin);
+        if (first == null)
+        {
+            return;
+        }
+        try
+        {
+            void** entry = (void**)DecodePointer(end);
+            while (--entry >= first)
+            {
+                ((delegate*<void>)DecodePointer(*entry))();
+            }
+        }
+        finally
+        {
+            Marshal.FreeHGlobal((IntPtr)first);
+            begin = null;
+            end = null;
+            TerminateLock();
+        }
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void zb(object value) {
+        lockHandle = (void*)(IntPtr)GCHandle.Alloc(value);
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static object zc() {
+        ValueType handle = GetLockHandle();
+        if (handle != null)
+        {
+            return ((GCHandle)handle).Target;
+        }
+        return null;
+    }
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void zd() {
+        ValueType handle = GetLockHandle();
+        if (handle != null)
+        {
+            ((GCHandle)handle).Free();
+            lockHandle = null;
+        }
+    }
+    internal static unsafe void* st(ulong size) {
+        return @new(size);
+    }
+    internal static void rp() {
+        throw new SEHException("bad array new length");
+    }
+    internal static unsafe void tg(std.cp* m, std.cq* _Al) {
+        void** head = *(void***)m;
+        void** node = (void**)*head;
+        while (node != head)
+        {
+            void** next = (void**)*node;
+            zq(node);
+            node = next;
+        }
+        zq(head);
+    }
+    // The container and the buffer object own their storage as vector<int> does: first, last and end of one block.
+    internal static unsafe void tn(std.cw* m) {
+        vf((std.dz*)m);
+    }
+    internal static unsafe void ve(std.eb* m) {
+        vf((std.dz*)m);
+    }
+    internal static unsafe void vf(std.dz* m) {
+        long* vector = (long*)m;
+        zq((void*)vector[0]);
+        vector[0] = 0L;
+        vector[1] = 0L;
+        vector[2] = 0L;
+    }
+    internal static unsafe void vc(std.ec* m) {
+    }
+    internal static unsafe int vl(std.ed* m, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count) {
+        sbyte* next = _First1;
+        for (; (_Count != 0L) && (next < _Last1); _Count--)
+        {
+            byte lead = (byte)*next;
+            long length = (lead < 0x80) ? 1 : (lead < 0xC0) ? 0 : (lead < 0xE0) ? 2 : (lead < 0xF0) ? 3 : (lead < 0xF8) ? 4 : (lead < 0xFC) ? 5 : (lead < 0xFE) ? 6 : 0;
+            if ((length == 0L) || (length > _Last1 - next))
+            {
+                break;
+            }
+            long i = 1L;
+            while ((i < length) && (((byte)next[i] & 0xC0) == 0x80))
+            {
+                i++;
+            }
+            if (i < length)
+            {
+                break;
+            }
+            next += length;
+        }
+        return (int)(next - _First1);
+    }
+    internal static unsafe TestResult RunFunctionalTest(int testId, char* testData) {
+        int frameCount = 0;
+        if (testId == 0)
+        {
+            if ((testData == null) || !int.TryParse(new string(testData), out frameCount) || (frameCount <= 0))
+            {
+                return TestResult.Fail;
+            }
+        }
+        else if (testId == 1)
+        {
+            g_bStopIRTest = false;
+        }
+        else
+        {
+            return TestResult.NotSupported;
+        }
+        Camera camera = Camera.Open(testId);
+        if (camera == null)
+        {
+            return TestResult.Fail;
+        }
+        try
+        {
+            bool sawImage = false;
+            for (int read = 0; (testId == 0) ? (read < frameCount) : !g_bStopIRTest; read++)
+            {
+                if (_cancel)
+                {
+                    return TestResult.Cancel;
+                }
+                byte[] frame = camera.Read();
+                bool flat = true;
+                if (frame != null)
+                {
+                    byte darkest = 255;
+                    byte brightest = 0;
+                    foreach (byte pixel in frame)
+                    {
+                        darkest = Math.Min(darkest, pixel);
+                        brightest = Math.Max(brightest, pixel);
+                    }
+                    flat = brightest <= darkest;
+                }
+                if (flat && (testId == 0))
+                {
+                    return TestResult.Fail;
+                }
+                sawImage |= !flat;
+            }
+            return sawImage ? TestResult.Pass : TestResult.Fail;
+        }
+        finally
+        {
+            camera.Release();
+        }
     }
 
 
