@@ -38,41 +38,41 @@ public unsafe class Module1Tests {
     [Fact]
     public void ModuleStartsAndUnloadRunsBothExitTablesLastFirst() {
         Assert.True(Module1.IsInitialized());
-        Assert.True(Module1.__onexitbegin_app_domain != null && Module1.qy != null);
+        Assert.True(Module1.__onexitbegin_app_domain != null && Module1.__onexitbegin_m != null);
         calls.Clear();
         AddExitEntry(ref Module1.__onexitend_app_domain, &First);
         AddExitEntry(ref Module1.__onexitend_app_domain, &Second);
-        AddExitEntry(ref Module1.rc, &Process);
+        AddExitEntry(ref Module1.__onexitend_m, &Process);
         Module1.DomainUnload(null, EventArgs.Empty);
         Assert.Equal("second first process ", calls.ToString());
-        Assert.True(Module1.__onexitbegin_app_domain == null && Module1.qy == null);
+        Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__onexitbegin_m == null);
         Assert.False(Module1.IsLockCreated());
         Restart();
-        Assert.True(Module1.__onexitbegin_app_domain != null && Module1.qy != null);
+        Assert.True(Module1.__onexitbegin_app_domain != null && Module1.__onexitbegin_m != null);
         Assert.True(Module1.IsLockCreated());
     }
 
     [Fact]
     public void DomainUnloadAndCleanupFreeTheProcessTableOnlyForTheLastUser() {
-        Interlocked.Increment(ref Module1.qh);
+        Interlocked.Increment(ref Module1.domainRefCount);
         Module1.DomainUnload(null, EventArgs.Empty);
-        Assert.True(Module1.__onexitbegin_app_domain == null && Module1.qy != null);
+        Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__onexitbegin_m != null);
         Module1.DomainUnload(null, EventArgs.Empty);
-        Assert.Equal(1, Module1.qh);
+        Assert.Equal(1, Module1.domainRefCount);
         b.LanguageSupport languageSupport;
         Module1.Cleanup(&languageSupport, null);
-        Assert.True(Module1.qy == null && !Module1.qg);
+        Assert.True(Module1.__onexitbegin_m == null && !Module1.perProcessInitialized);
         Restart();
-        Assert.Equal(1, Module1.qh);
+        Assert.Equal(1, Module1.domainRefCount);
     }
 
     [Fact]
     public void LockIsEnteredAndLeftWhileItIsHeld() {
         Assert.True(Module1.InitializeLock());
         Assert.True(Module1.TryEnterLock());
-        Assert.True(Monitor.IsEntered(Module1.zc()));
+        Assert.True(Monitor.IsEntered(Module1.GetLockObject()));
         Assert.True(Module1.TryExitLock());
-        Assert.False(Monitor.IsEntered(Module1.zc()));
+        Assert.False(Monitor.IsEntered(Module1.GetLockObject()));
         Module1.TerminateLock();
         Assert.True(Module1.IsLockCreated());
     }

@@ -35,21 +35,21 @@ internal partial class Module1 {
     [FixedAddressValueType]
     internal static unsafe void* __onexitbegin_app_domain;
     [FixedAddressValueType]
-    internal static bool qe;
+    internal static bool appDomainInitialized;
     [FixedAddressValueType]
-    internal static bool qg;
+    internal static bool perProcessInitialized;
     [FixedAddressValueType]
-    internal static bool qm;
+    internal static bool nativeInitialized;
     [FixedAddressValueType]
-    internal static bool qj;
+    internal static bool nativeInitializedFromConstructor;
     [FixedAddressValueType]
-    internal static int qh;
+    internal static int domainRefCount;
     [FixedAddressValueType]
-    internal static unsafe void* qy;
+    internal static unsafe void* __onexitbegin_m;
     [FixedAddressValueType]
-    internal static unsafe void* rc;
+    internal static unsafe void* __onexitend_m;
     [FixedAddressValueType]
-    internal static ulong qz;
+    internal static ulong __exit_list_size;
     [FixedAddressValueType]
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     [FixedAddressValueType]
@@ -812,7 +812,7 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.I1)]
     internal static bool NeedsInitialization()
     {
-        if ((xu() && !qg) || (xv() && !qm && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
+        if ((HasPerProcess() && !perProcessInitialized) || (HasNative() && !nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
         {
             return true;
         }
@@ -823,7 +823,7 @@ internal partial class Module1 {
     }
     [return: MarshalAs(UnmanagedType.I1)]
     internal static bool IsInitialized() {
-        return qe;
+        return appDomainInitialized;
     }
     internal static void ResetModuleInitialized() {
         moduleInitialized = 0;
@@ -849,7 +849,7 @@ internal partial class Module1 {
     [SecuritySafeCritical]
     internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* m) {
         SetModuleInfoState((ff*)m, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        xy();
+        InitializePerProcess();
     }
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -864,14 +864,14 @@ internal partial class Module1 {
     [SecurityCritical]
     internal static unsafe int DomainUnloadCleanup(void* cookie) {
         _exit_callback();
-        qg = false;
-        if (qj)
+        perProcessInitialized = false;
+        if (nativeInitializedFromConstructor)
         {
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            qj = false;
+            nativeInitializedFromConstructor = false;
         }
-        qm = false;
+        nativeInitialized = false;
         return 0;
     }
     [SecurityCritical]
@@ -881,7 +881,7 @@ internal partial class Module1 {
         if ((moduleInitialized != 0) && (Interlocked.Exchange(ref uninitializeStarted, 1) == 0))
         {
             bool isLastReference;
-            if (Interlocked.Decrement(ref qh) != 0)
+            if (Interlocked.Decrement(ref domainRefCount) != 0)
             {
                 isLastReference = false;
             }
@@ -892,7 +892,7 @@ internal partial class Module1 {
             RunAppExitCallbacks();
             if (isLastReference)
             {
-                yp();
+                UninitializeDefaultAppDomain();
             }
         }
     }
@@ -903,7 +903,7 @@ internal partial class Module1 {
         try
         {   
             bool flag;
-            if (Interlocked.Decrement(ref qh) != 0)
+            if (Interlocked.Decrement(ref domainRefCount) != 0)
             {
                 flag = false;
             }
@@ -914,7 +914,7 @@ internal partial class Module1 {
             RunAppExitCallbacks();
             if (flag)
             {
-                yp();
+                UninitializeDefaultAppDomain();
             }
         }
         catch (Exception e)
@@ -946,10 +946,10 @@ internal partial class Module1 {
             }
             finally
             {
-                Interlocked.Increment(ref qh);
+                Interlocked.Increment(ref domainRefCount);
                 flag = true;
             }
-            ym(m);
+            InitializeModule(m);
         }
         catch (Exception e)
         {
@@ -1004,13 +1004,13 @@ internal partial class Module1 {
     [SecurityCritical]
     internal static unsafe void SetLockObject(object value) {
         lockHandle = null;
-        zb(value);
+        AllocateLockHandle(value);
     }
     [SecurityCritical]
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.I1)]
     internal static bool IsLockCreated() {
-        return zc() != null;
+        return GetLockObject() != null;
     }
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -1028,18 +1028,18 @@ internal partial class Module1 {
         lockRefCount--;
         if (lockRefCount == 0)
         {
-            zd();
+            FreeLockHandle();
         }
     }
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void EnterLock() {
-        Monitor.Enter(zc());
+        Monitor.Enter(GetLockObject());
     }
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static void ExitLock() {
-        Monitor.Exit(zc());
+        Monitor.Exit(GetLockObject());
     }
     [DebuggerStepThrough]
     [SecurityCritical]
@@ -1085,9 +1085,9 @@ internal partial class Module1 {
         if (InitializeLock() == expected)
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
-            qy = (delegate*<void>*)EncodePointer((void*)intPtr);
-            rc = qy;
-            qz = 32uL;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer((void*)intPtr);
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             result = 1;
         }
         else
@@ -1137,7 +1137,7 @@ internal partial class Module1 {
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void ym(b.LanguageSupport* m) {
+    internal static unsafe void InitializeModule(b.LanguageSupport* m) {
         if (NeedsInitialization())
         {
             InitializeDefaultAppDomain(m);
@@ -1146,28 +1146,28 @@ internal partial class Module1 {
         appDomainProgress = b.Progress.Started;
         _initatexit_app_domain();
         appDomainProgress = b.Progress.Finished;
-        qe = true;
+        appDomainInitialized = true;
         moduleInitialized = 1;
         InitializeUninitializer(m);
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static void xy() {
+    internal static void InitializePerProcess() {
         processProgress = b.Progress.Started;
         _initatexit_m();
         processProgress = b.Progress.Finished;
-        qg = true;
+        perProcessInitialized = true;
     }
     [return: MarshalAs(UnmanagedType.I1)]
-    internal static bool xu() {
+    internal static bool HasPerProcess() {
         return true;
     }
     [return: MarshalAs(UnmanagedType.I1)]
-    internal static bool xv() {
+    internal static bool HasNative() {
         return false;
     }
     [SecurityCritical]
-    internal static unsafe void yp() {
+    internal static unsafe void UninitializeDefaultAppDomain() {
         DomainUnloadCleanup(null);
     }
     [SecurityCritical]
@@ -1176,7 +1176,7 @@ internal partial class Module1 {
     }
     [SecurityCritical]
     internal static unsafe void _exit_callback() {
-        RunExitTable(ref qy, ref rc);
+        RunExitTable(ref __onexitbegin_m, ref __onexitend_m);
     }
     [SecurityCritical]
     internal static unsafe void RunExitTable(ref void* begin, ref void* end) {
@@ -1203,12 +1203,12 @@ internal partial class Module1 {
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void zb(object value) {
+    internal static unsafe void AllocateLockHandle(object value) {
         lockHandle = (void*)(IntPtr)GCHandle.Alloc(value);
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static object zc() {
+    internal static object GetLockObject() {
         ValueType handle = GetLockHandle();
         if (handle != null)
         {
@@ -1218,7 +1218,7 @@ internal partial class Module1 {
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void zd() {
+    internal static unsafe void FreeLockHandle() {
         ValueType handle = GetLockHandle();
         if (handle != null)
         {
