@@ -101,8 +101,8 @@ public unsafe class Module1Tests {
         char* small = Module1.AllocateChars(null, 10);
         large[2999] = 'x';
         small[9] = 'y';
-        Module1.zq(large);
-        Module1.zq(small);
+        Module1.delete(large);
+        Module1.delete(small);
         void** head = (void**)Module1.AllocateNodes(null, 1);
         void** node = (void**)Module1.AllocateNodes(null, 1);
         head[0] = node;

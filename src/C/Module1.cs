@@ -443,7 +443,7 @@ internal partial class Module1 {
     [System.Runtime.InteropServices.DllImport("msvcrt", EntryPoint = "free")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void zq(void* p0);
+    internal static extern unsafe void delete(void* p0);
     [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -653,7 +653,7 @@ internal partial class Module1 {
         void* buffer;
         if (size >= 4096L)
         {
-            buffer = st(size);
+            buffer = AllocateLarge(size);
         }
         else if (size != 0L)
         {
@@ -669,13 +669,13 @@ internal partial class Module1 {
     internal static unsafe char* AllocateChars(std.av* m, ulong _Count) {
         if (_Count > 9223372036854775807UL)
         {
-            rp();
+            ThrowBadArrayNewLength();
         }
         ulong bytes = _Count * 2L;
         void* buffer;
         if (bytes >= 4096L)
         {
-            buffer = st(bytes);
+            buffer = AllocateLarge(bytes);
         }
         else if (bytes != 0L)
         {
@@ -696,18 +696,18 @@ internal partial class Module1 {
         return hr;
     }
     internal static unsafe void TidyContainer(std.co* m) {
-        tg((std.cp*)m, (std.cq*)m);
+        FreeListNodes((std.cp*)m, (std.cq*)m);
     }
     internal static unsafe std.ct* AllocateNodes(std.cq* m, ulong _Count) {
         if (_Count > 256204778801521550L)
         {
-            rp();
+            ThrowBadArrayNewLength();
         }
         ulong bytes = _Count * 0x48L;
         void* buffer;
         if (bytes >= 4096L)
         {
-            buffer = st(bytes);
+            buffer = AllocateLarge(bytes);
         }
         else if (bytes != 0L)
         {
@@ -720,7 +720,7 @@ internal partial class Module1 {
         return (std.ct*)buffer;
     }
     internal static unsafe void ReleaseContainer(std.cx* m) {
-        tn((std.cw*)m);
+        FreeContainerStorage((std.cw*)m);
     }
     internal static unsafe void DestroyInputArray(cv._InputArray* m) {
     }
@@ -733,7 +733,7 @@ internal partial class Module1 {
         return m;
     }
     internal static unsafe void DestroyFacet(std.ec* m) {
-        vc(m);
+        DestroyFacetBase(m);
     }
     internal static unsafe int CodecvtEncoding(std.ed* m) {
         return 0;
@@ -746,20 +746,20 @@ internal partial class Module1 {
         return false;
     }
     internal static unsafe int CodecvtLength(std.ed* m, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count) {
-        return vl(m, _State, _First1, _Last1, _Count);
+        return Utf8Length(m, _State, _First1, _Last1, _Count);
     }
     internal static unsafe int CodecvtUnshift(std.ed* m, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2) {
         *(long*)_Mid2 = (long)_First2;
         return 3;
     }
     internal static unsafe void DestroyBufferObject(std.eb* m) {
-        ve(m);
+        FreeBufferStorage(m);
     }
     internal static unsafe void DestroyIntVector(std.dz* m) {
-        vf(m);
+        FreeVectorStorage(m);
     }
     internal static unsafe void DeleteContextNode(msclr.interop.details.er* m) {
-        zq((void*)*(long*)m);
+        delete((void*)*(long*)m);
     }
     internal static unsafe int GetParameters(CPlayer* m, uint* A_0, uint* A_1) {
         return -2147467263;
@@ -1226,40 +1226,40 @@ internal partial class Module1 {
             lockHandle = null;
         }
     }
-    internal static unsafe void* st(ulong size) {
+    internal static unsafe void* AllocateLarge(ulong size) {
         return @new(size);
     }
-    internal static void rp() {
+    internal static void ThrowBadArrayNewLength() {
         throw new SEHException("bad array new length");
     }
-    internal static unsafe void tg(std.cp* m, std.cq* _Al) {
+    internal static unsafe void FreeListNodes(std.cp* m, std.cq* _Al) {
         void** head = *(void***)m;
         void** node = (void**)*head;
         while (node != head)
         {
             void** next = (void**)*node;
-            zq(node);
+            delete(node);
             node = next;
         }
-        zq(head);
+        delete(head);
     }
     // The container and the buffer object own their storage as vector<int> does: first, last and end of one block.
-    internal static unsafe void tn(std.cw* m) {
-        vf((std.dz*)m);
+    internal static unsafe void FreeContainerStorage(std.cw* m) {
+        FreeVectorStorage((std.dz*)m);
     }
-    internal static unsafe void ve(std.eb* m) {
-        vf((std.dz*)m);
+    internal static unsafe void FreeBufferStorage(std.eb* m) {
+        FreeVectorStorage((std.dz*)m);
     }
-    internal static unsafe void vf(std.dz* m) {
+    internal static unsafe void FreeVectorStorage(std.dz* m) {
         long* vector = (long*)m;
-        zq((void*)vector[0]);
+        delete((void*)vector[0]);
         vector[0] = 0L;
         vector[1] = 0L;
         vector[2] = 0L;
     }
-    internal static unsafe void vc(std.ec* m) {
+    internal static unsafe void DestroyFacetBase(std.ec* m) {
     }
-    internal static unsafe int vl(std.ed* m, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count) {
+    internal static unsafe int Utf8Length(std.ed* m, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count) {
         sbyte* next = _First1;
         for (; (_Count != 0L) && (next < _Last1); _Count--)
         {
