@@ -19,7 +19,7 @@ public unsafe class Module1Tests {
     // Starts the module again after a test has unloaded it, as its module constructor does.
     private static void Restart() {
         Module1.ResetUninitializeStarted();
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         Module1.LanguageSupportConstruct(&languageSupport);
         try
         {
@@ -59,7 +59,7 @@ public unsafe class Module1Tests {
         Assert.True(Module1.__onexitbegin_app_domain == null && Module1.__onexitbegin_m != null);
         Module1.DomainUnload(null, EventArgs.Empty);
         Assert.Equal(1, Module1.domainRefCount);
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         Module1.Cleanup(&languageSupport, null);
         Assert.True(Module1.__onexitbegin_m == null && !Module1.perProcessInitialized);
         Restart();

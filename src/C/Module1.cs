@@ -13,17 +13,17 @@ internal partial class Module1 {
     [FixedAddressValueType]
     internal static int uninitializeStarted;
     [FixedAddressValueType]
-    internal static b.Progress processProgress;
+    internal static CrtImplementationDetails.Progress processProgress;
     [FixedAddressValueType]
-    internal static b.Progress appDomainProgress;
+    internal static CrtImplementationDetails.Progress appDomainProgress;
     [FixedAddressValueType]
     internal static int moduleInitialized;
     [FixedAddressValueType]
     internal static bool processInitialized;
     [FixedAddressValueType]
-    internal static b.Progress nativeProgress;
+    internal static CrtImplementationDetails.Progress nativeProgress;
     [FixedAddressValueType]
-    internal static b.Progress vtableProgress;
+    internal static CrtImplementationDetails.Progress vtableProgress;
     [FixedAddressValueType]
     internal static unsafe void* __onexitend_app_domain;
     [FixedAddressValueType]
@@ -777,19 +777,19 @@ internal partial class Module1 {
         g_bStopIRTest = true;
     }
     internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException) {
-        b.ModuleLoadExceptionHandlerException ex = new b.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        CrtImplementationDetails.ModuleLoadExceptionHandlerException ex = new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
         throw ex;
     }
     internal static void ThrowModuleLoadException(string errorMessage) {
-        b.ModuleLoadException ex = new b.ModuleLoadException(errorMessage);
+        CrtImplementationDetails.ModuleLoadException ex = new CrtImplementationDetails.ModuleLoadException(errorMessage);
         throw ex;
     }
     internal static void ThrowModuleLoadException(string errorMessage, Exception innerException) {
-        b.ModuleLoadException ex = new b.ModuleLoadException(errorMessage, innerException);
+        CrtImplementationDetails.ModuleLoadException ex = new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
         throw ex;
     }
     internal static void RegisterModuleUninitializer(EventHandler handler) {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
     [return: MarshalAs(UnmanagedType.I1)]
     internal static bool __scrt_is_safe_for_managed_code() {
@@ -835,26 +835,26 @@ internal partial class Module1 {
         processInitialized = false;
     }
     internal static void ResetNativeProgress() {
-        nativeProgress = b.Progress.NotStarted;
+        nativeProgress = CrtImplementationDetails.Progress.NotStarted;
     }
     internal static void ResetProcessProgress() {
-        processProgress = b.Progress.NotStarted;
+        processProgress = CrtImplementationDetails.Progress.NotStarted;
     }
     internal static void ResetVtableProgress() {
-        vtableProgress = b.Progress.NotStarted;
+        vtableProgress = CrtImplementationDetails.Progress.NotStarted;
     }
     internal static void ResetAppDomainProgress() {
-        appDomainProgress = b.Progress.NotStarted;
+        appDomainProgress = CrtImplementationDetails.Progress.NotStarted;
     }
     [SecuritySafeCritical]
-    internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* m) {
-        SetModuleInfoState((ff*)m, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* m) {
+        SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializePerProcess();
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void InitializeUninitializer(b.LanguageSupport* m) {
-        SetModuleInfoState((ff*)m, "The C++ module failed to load during registration for the unload events.\n");
+    internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* m) {
+        SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
     [SecurityCritical]
@@ -899,7 +899,7 @@ internal partial class Module1 {
     [DebuggerStepThrough]
     [SecurityCritical]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void Cleanup(b.LanguageSupport* m, Exception innerException) {
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* m, Exception innerException) {
         try
         {   
             bool flag;
@@ -923,23 +923,23 @@ internal partial class Module1 {
         }
     }
     [SecurityCritical]
-    internal static unsafe b.LanguageSupport* LanguageSupportConstruct(b.LanguageSupport* m) {
-        AllocateModuleInfo((ff*)m);
+    internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* m) {
+        AllocateModuleInfo((ModuleInfo*)m);
         return m;
     }
     [SecurityCritical]
-    internal static unsafe void LanguageSupportDestruct(b.LanguageSupport* m) {
-        FreeModuleInfo((ff*)m);
+    internal static unsafe void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* m) {
+        FreeModuleInfo((ModuleInfo*)m);
     }
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void Initialize(b.LanguageSupport* m) {
+    internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* m) {
         bool flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetModuleInfoState((ff*)m, "The C++ module failed to load.\n");
+            SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -957,18 +957,18 @@ internal partial class Module1 {
             {
                 Cleanup(m, e);
             }
-            ThrowModuleLoadException(GetModuleInfoState((ff*)m), e);
+            ThrowModuleLoadException(GetModuleInfoState((ModuleInfo*)m), e);
         }
     }
     [SecuritySafeCritical]
-    internal static unsafe string GetModuleInfoState(ff* m) {
+    internal static unsafe string GetModuleInfoState(ModuleInfo* m) {
         IntPtr value = new IntPtr(*(long*)m);
         GCHandle gCHandle = (GCHandle)value;
         return (string)gCHandle.Target;
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe ff* SetModuleInfoState(ff* m, string t) {
+    internal static unsafe ModuleInfo* SetModuleInfoState(ModuleInfo* m, string t) {
         IntPtr value = new IntPtr(*(long*)m);
         GCHandle gCHandle = (GCHandle)value;
         gCHandle.Target = t;
@@ -976,7 +976,7 @@ internal partial class Module1 {
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreeModuleInfo(ff* m) {
+    internal static unsafe void FreeModuleInfo(ModuleInfo* m) {
         IntPtr value = new IntPtr(*(long*)m);
         GCHandle gCHandle = (GCHandle)value;
         gCHandle.Free();
@@ -984,7 +984,7 @@ internal partial class Module1 {
     }
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe ff* AllocateModuleInfo(ff* m) {
+    internal static unsafe ModuleInfo* AllocateModuleInfo(ModuleInfo* m) {
         IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
         *(long*)m = (long)intPtr;
         return m;
@@ -1111,7 +1111,7 @@ internal partial class Module1 {
     }
     [DebuggerStepThrough]
     internal static ModuleHandle GetModuleHandle() {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
     [SecurityCritical]
     [DebuggerStepThrough]
@@ -1124,7 +1124,7 @@ internal partial class Module1 {
 
     [SecuritySafeCritical]
     static unsafe Module1() {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         LanguageSupportConstruct(&languageSupport);
         try
         {
@@ -1137,15 +1137,15 @@ internal partial class Module1 {
     }
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void InitializeModule(b.LanguageSupport* m) {
+    internal static unsafe void InitializeModule(CrtImplementationDetails.LanguageSupport* m) {
         if (NeedsInitialization())
         {
             InitializeDefaultAppDomain(m);
         }
-        SetModuleInfoState((ff*)m, "The C++ module failed to load during appdomain initialization.\n");
-        appDomainProgress = b.Progress.Started;
+        SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load during appdomain initialization.\n");
+        appDomainProgress = CrtImplementationDetails.Progress.Started;
         _initatexit_app_domain();
-        appDomainProgress = b.Progress.Finished;
+        appDomainProgress = CrtImplementationDetails.Progress.Finished;
         appDomainInitialized = true;
         moduleInitialized = 1;
         InitializeUninitializer(m);
@@ -1153,9 +1153,9 @@ internal partial class Module1 {
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static void InitializePerProcess() {
-        processProgress = b.Progress.Started;
+        processProgress = CrtImplementationDetails.Progress.Started;
         _initatexit_m();
-        processProgress = b.Progress.Finished;
+        processProgress = CrtImplementationDetails.Progress.Finished;
         perProcessInitialized = true;
     }
     [return: MarshalAs(UnmanagedType.I1)]

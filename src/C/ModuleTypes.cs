@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace b {
+namespace CrtImplementationDetails {
     internal enum Progress {
         NotStarted,
         Started,
@@ -43,13 +43,13 @@ namespace b {
         }
     }
     internal struct LanguageSupport {
-        internal ff moduleInfo;
+        internal ModuleInfo moduleInfo;
     }
     internal class ThisModule {
     }
 }
 
-internal struct ff {
+internal struct ModuleInfo {
     internal IntPtr handle;
 }
 
