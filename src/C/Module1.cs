@@ -648,8 +648,8 @@ internal partial class Module1 {
         return 9223372036854775807UL;
     }
     internal static unsafe sbyte* AllocateForCapacity(std.aw* _Al, ulong* _Capacity) {
-        *(long*)_Capacity = *(long*)_Capacity + 1L;
-        ulong size = (ulong)(*(long*)_Capacity);
+        *_Capacity = *_Capacity + 1L;
+        ulong size = *_Capacity;
         void* buffer;
         if (size >= 4096L)
         {
@@ -661,9 +661,9 @@ internal partial class Module1 {
         }
         else
         {
-            buffer = (void*)0L;
+            buffer = null;
         }
-        *(long*)_Capacity = *(long*)_Capacity + -1L;
+        *_Capacity = *_Capacity - 1L;
         return (sbyte*)buffer;
     }
     internal static unsafe char* AllocateChars(std.av* m, ulong _Count) {
@@ -683,7 +683,7 @@ internal partial class Module1 {
         }
         else
         {
-            buffer = (void*)0L;
+            buffer = null;
         }
         return (char*)buffer;
     }
@@ -715,7 +715,7 @@ internal partial class Module1 {
         }
         else
         {
-            buffer = (void*)0L;
+            buffer = null;
         }
         return (std.ct*)buffer;
     }
@@ -726,10 +726,10 @@ internal partial class Module1 {
     }
     internal static unsafe void DestroyOutputArray(cv._OutputArray* m) {
     }
-    internal static unsafe CameraTestEvent* AssignCameraTestEvent(CameraTestEvent* m, CameraTestEvent* A_0) {
+    internal static unsafe CameraTestEvent* AssignCameraTestEvent(CameraTestEvent* m, CameraTestEvent* other) {
         return m;
     }
-    internal static unsafe CameraTestEvent* CopyCameraTestEvent(CameraTestEvent* m, CameraTestEvent* A_0) {
+    internal static unsafe CameraTestEvent* CopyCameraTestEvent(CameraTestEvent* m, CameraTestEvent* other) {
         return m;
     }
     internal static unsafe void DestroyFacet(std.ec* m) {
@@ -748,8 +748,8 @@ internal partial class Module1 {
     internal static unsafe int CodecvtLength(std.ed* m, _Mbstatet* _State, sbyte* _First1, sbyte* _Last1, ulong _Count) {
         return Utf8Length(m, _State, _First1, _Last1, _Count);
     }
-    internal static unsafe int CodecvtUnshift(std.ed* m, _Mbstatet* __unnamed000, sbyte* _First2, sbyte* __unnamed002, sbyte** _Mid2) {
-        *(long*)_Mid2 = (long)_First2;
+    internal static unsafe int CodecvtUnshift(std.ed* m, _Mbstatet* _State, sbyte* _First2, sbyte* _Last2, sbyte** _Mid2) {
+        *_Mid2 = _First2;
         return 3;
     }
     internal static unsafe void DestroyBufferObject(std.eb* m) {
@@ -759,7 +759,7 @@ internal partial class Module1 {
         FreeVectorStorage(m);
     }
     internal static unsafe void DeleteContextNode(msclr.interop.details.er* m) {
-        delete((void*)*(long*)m);
+        delete(*(void**)m);
     }
     internal static unsafe int GetParameters(CPlayer* m, uint* A_0, uint* A_1) {
         return -2147467263;
@@ -777,16 +777,13 @@ internal partial class Module1 {
         g_bStopIRTest = true;
     }
     internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException) {
-        CrtImplementationDetails.ModuleLoadExceptionHandlerException ex = new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
-        throw ex;
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
     internal static void ThrowModuleLoadException(string errorMessage) {
-        CrtImplementationDetails.ModuleLoadException ex = new CrtImplementationDetails.ModuleLoadException(errorMessage);
-        throw ex;
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
     internal static void ThrowModuleLoadException(string errorMessage, Exception innerException) {
-        CrtImplementationDetails.ModuleLoadException ex = new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
-        throw ex;
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
     internal static void RegisterModuleUninitializer(EventHandler handler) {
         CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
@@ -794,14 +791,11 @@ internal partial class Module1 {
     [return: MarshalAs(UnmanagedType.I1)]
     internal static bool __scrt_is_safe_for_managed_code() {
         uint reason = __scrt_native_dllmain_reason;
-        bool result;
         if ((reason == 0) || (reason == 1))
         {
-            result = false;
-            return result;
+            return false;
         }
-        result = true;
-        return result;
+        return true;
     }
     [SecuritySafeCritical]
     internal static unsafe int NoOpCallback(void* cookie) {
@@ -848,13 +842,13 @@ internal partial class Module1 {
     }
     [SecuritySafeCritical]
     internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* m) {
-        SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetModuleInfoState(&m->moduleInfo, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializePerProcess();
     }
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* m) {
-        SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load during registration for the unload events.\n");
+        SetModuleInfoState(&m->moduleInfo, "The C++ module failed to load during registration for the unload events.\n");
         RegisterModuleUninitializer(new EventHandler(DomainUnload));
     }
     [SecurityCritical]
@@ -902,17 +896,17 @@ internal partial class Module1 {
     internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* m, Exception innerException) {
         try
         {   
-            bool flag;
+            bool isLastReference;
             if (Interlocked.Decrement(ref domainRefCount) != 0)
             {
-                flag = false;
+                isLastReference = false;
             }
             else
             {
-                flag = true;
+                isLastReference = true;
             }
             RunAppExitCallbacks();
-            if (flag)
+            if (isLastReference)
             {
                 UninitializeDefaultAppDomain();
             }
@@ -924,22 +918,22 @@ internal partial class Module1 {
     }
     [SecurityCritical]
     internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* m) {
-        AllocateModuleInfo((ModuleInfo*)m);
+        AllocateModuleInfo(&m->moduleInfo);
         return m;
     }
     [SecurityCritical]
     internal static unsafe void LanguageSupportDestruct(CrtImplementationDetails.LanguageSupport* m) {
-        FreeModuleInfo((ModuleInfo*)m);
+        FreeModuleInfo(&m->moduleInfo);
     }
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* m) {
-        bool flag = false;
+        bool referenceAdded = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load.\n");
+            SetModuleInfoState(&m->moduleInfo, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -947,56 +941,48 @@ internal partial class Module1 {
             finally
             {
                 Interlocked.Increment(ref domainRefCount);
-                flag = true;
+                referenceAdded = true;
             }
             InitializeModule(m);
         }
         catch (Exception e)
         {
-            if (flag)
+            if (referenceAdded)
             {
                 Cleanup(m, e);
             }
-            ThrowModuleLoadException(GetModuleInfoState((ModuleInfo*)m), e);
+            ThrowModuleLoadException(GetModuleInfoState(&m->moduleInfo), e);
         }
     }
     [SecuritySafeCritical]
     internal static unsafe string GetModuleInfoState(ModuleInfo* m) {
-        IntPtr value = new IntPtr(*(long*)m);
-        GCHandle gCHandle = (GCHandle)value;
-        return (string)gCHandle.Target;
+        return (string)GCHandle.FromIntPtr(m->handle).Target;
     }
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe ModuleInfo* SetModuleInfoState(ModuleInfo* m, string t) {
-        IntPtr value = new IntPtr(*(long*)m);
-        GCHandle gCHandle = (GCHandle)value;
+        GCHandle gCHandle = GCHandle.FromIntPtr(m->handle);
         gCHandle.Target = t;
         return m;
     }
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe void FreeModuleInfo(ModuleInfo* m) {
-        IntPtr value = new IntPtr(*(long*)m);
-        GCHandle gCHandle = (GCHandle)value;
-        gCHandle.Free();
-        *(long*)m = 0L;
+        GCHandle.FromIntPtr(m->handle).Free();
+        m->handle = IntPtr.Zero;
     }
     [SecuritySafeCritical]
     [DebuggerStepThrough]
     internal static unsafe ModuleInfo* AllocateModuleInfo(ModuleInfo* m) {
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-        *(long*)m = (long)intPtr;
+        m->handle = (IntPtr)GCHandle.Alloc(null);
         return m;
     }
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static unsafe ValueType GetLockHandle() {
-        IntPtr value;
         if (lockHandle != null)
         {
-            value = new IntPtr(lockHandle);
-            return (ValueType)GCHandle.FromIntPtr(value);
+            return GCHandle.FromIntPtr(new IntPtr(lockHandle));
         }
         return null;
     }
@@ -1080,30 +1066,21 @@ internal partial class Module1 {
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static unsafe int _initatexit_m() {
-        bool expected = true;
-        int result;
-        if (InitializeLock() == expected)
+        if (InitializeLock())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_m = (delegate*<void>*)EncodePointer((void*)intPtr);
+            __onexitbegin_m = EncodePointer((void*)Marshal.AllocHGlobal(256));
             __onexitend_m = __onexitbegin_m;
             __exit_list_size = 32uL;
-            result = 1;
+            return 1;
         }
-        else
-        {
-            result = 0;
-        }
-        return result;
+        return 0;
     }
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static unsafe int _initatexit_app_domain() {
-        bool expected = true;
-        if (InitializeLock() == expected)
+        if (InitializeLock())
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer((void*)intPtr);
+            __onexitbegin_app_domain = EncodePointer((void*)Marshal.AllocHGlobal(256));
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32uL;
         }
@@ -1142,7 +1119,7 @@ internal partial class Module1 {
         {
             InitializeDefaultAppDomain(m);
         }
-        SetModuleInfoState((ModuleInfo*)m, "The C++ module failed to load during appdomain initialization.\n");
+        SetModuleInfoState(&m->moduleInfo, "The C++ module failed to load during appdomain initialization.\n");
         appDomainProgress = CrtImplementationDetails.Progress.Started;
         _initatexit_app_domain();
         appDomainProgress = CrtImplementationDetails.Progress.Finished;
