@@ -24,7 +24,7 @@ namespace std {
 
 namespace cv {
     internal struct Mat { } internal struct VideoCapture { } internal struct VideoWriter { } internal struct _InputArray { }
-    internal struct _OutputArray { } internal struct _InputOutputArray { } internal struct di { } internal struct de { }
+    internal struct _OutputArray { } internal struct _InputOutputArray { } internal struct Point { } internal struct Size { }
 }
 
 namespace msclr.interop.details {

@@ -277,11 +277,11 @@ internal partial class Module1 {
     [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void aaj(cv._InputArray* p0, cv._OutputArray* p1, cv._OutputArray* p2, int p3, int p4, cv.di p5);
+    internal static extern unsafe void aaj(cv._InputArray* p0, cv._OutputArray* p1, cv._OutputArray* p2, int p3, int p4, cv.Point p5);
     [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void aak(cv._InputArray* p0, double* p1, double* p2, cv.di* p3, cv.di* p4, cv._InputArray* p5);
+    internal static extern unsafe void aak(cv._InputArray* p0, double* p1, double* p2, cv.Point* p3, cv.Point* p4, cv._InputArray* p5);
     [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -293,7 +293,7 @@ internal partial class Module1 {
     [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe cv.VideoWriter* aan(cv.VideoWriter* p0, std.ai* p1, int p2, double p3, cv.de p4, [MarshalAs(UnmanagedType.I1)] bool p5);
+    internal static extern unsafe cv.VideoWriter* aan(cv.VideoWriter* p0, std.ai* p1, int p2, double p3, cv.Size p4, [MarshalAs(UnmanagedType.I1)] bool p5);
     [DllImport("", SetLastError=true, CallingConvention=CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -799,7 +799,7 @@ internal partial class Module1 {
     }
     [SecuritySafeCritical]
     internal static unsafe int NoOpCallback(void* cookie) {
-        GC.KeepAlive(2147483647);
+        GC.KeepAlive(int.MaxValue);
         return 0;
     }
     [SecuritySafeCritical]
